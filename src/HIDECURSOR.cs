@@ -1,9 +1,6 @@
 [System.Serializable]
 public class HIDECURSOR : UnityEngine.MonoBehaviour
 {
-	public HIDECURSOR()
-	{
-	}
 	public virtual void Start()
 	{
 		UnityEngine.Screen.showCursor = false;
@@ -12,6 +9,5 @@ public class HIDECURSOR : UnityEngine.MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		;
 	}
 }
