@@ -44,7 +44,7 @@ public class sparo : MonoBehaviour {
 		shootaudio.Play ();		
 		lastShot = Time.time;
 		Rigidbody clone;
-		clone = (Rigidbody)Instantiate(projectile, transform.position + new Vector3(0, 0.002f, 0.001f), transform.rotation);
+		clone = Instantiate(projectile, transform.position + new Vector3(0, 0.002f, 0.001f), transform.rotation);
 		if(viewPos.x > 0 && viewPos.x < 1 && viewPos.y > 0.3f && viewPos.y < 1 && dot > 0)
 			StartCoroutine(parenting (clone));
 		}
@@ -52,7 +52,6 @@ public class sparo : MonoBehaviour {
 
 	public IEnumerator parenting(object clone) {
 		yield return new WaitForSeconds(0.05f);
-		Transform transformParent = MAIN;
-		((Component)clone).gameObject.transform.parent = transformParent;
+		((Component)clone).gameObject.transform.parent = MAIN;
 	}
 }
