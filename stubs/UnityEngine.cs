@@ -62,8 +62,11 @@ public class MonoBehaviour : Component {
 	// The engine's frame step.
 	public static void Frame() {
 		Time.time += Time.deltaTime;
-		foreach (var r in waiting.ToArray())
-			if (((WaitForSeconds)r.Current).due <= Time.time && waiting.Remove(r) && r.MoveNext()) waiting.Add(r);
+		foreach (var r in waiting.ToArray()) {
+			if (((WaitForSeconds)r.Current).due > Time.time) continue;
+			waiting.Remove(r);
+			if (r.MoveNext()) waiting.Add(r);
+		}
 	}
 }
 
