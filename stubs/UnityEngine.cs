@@ -64,8 +64,7 @@ public class MonoBehaviour : Component {
 		Time.time += Time.deltaTime;
 		foreach (var r in waiting.ToArray()) {
 			if (((WaitForSeconds)r.Current).due > Time.time) continue;
-			waiting.Remove(r);
-			if (r.MoveNext()) waiting.Add(r);
+			if (!r.MoveNext()) waiting.Remove(r);
 		}
 	}
 }
